@@ -1,0 +1,7 @@
+namespace ElneBex.Wpf.Controls.CustomControls.Panels;
+
+public enum ScrollDirection
+{
+    Vertical,
+    Horizontal
+}

@@ -1,0 +1,7 @@
+namespace ElneBex.Wpf.Controls.CustomControls.TextBoxes;
+
+public enum IconPlacement
+{
+    Left,
+    Right
+}

@@ -1,0 +1,24 @@
+using ElneBex.Revit.FramingExtensions4D.Classes.Utils;
+using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SubVM;
+using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
+using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
+
+namespace ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
+{
+    public class ElementNamingConfigTab : MouseMoveChangeImageTabBase
+    {
+        public ElementNamingConfigTab()
+        {
+            this.TAG = "ElementIdNameConfigTab";
+            this.DisplayName = FramingLocalizationUtils.GetString("globalCaptionElementIdentification", "Element Identification");
+            BaseImagePath = "pack://application:,,,/ElneBex.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\CNC\\";
+            BaseImageName = "CNC_Mark_Tab";
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(ElneBex.Revit.FramingExtensions4D.Classes.CNC.ExportConfig.AdvancedConfigVM settings)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System.Text;
+using ElneBex.Revit.FramingExtensions4D.Classes.Utils;
+using ElneBex.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
+using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
+using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
+using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
+using System.Runtime.CompilerServices;
+
+namespace ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
+{
+    public class InteriorSheatingNailingTab : MouseMoveChangeImageTabBase
+    {
+        public InteriorSheatingNailingTab(string displayNameMlCode, string displayNameDefault, string groupBoxNameMlCode, string groupBoxNameDefault)
+        {
+            this.TAG = "InteriorSheatingNailingTab";
+            this.DisplayName = FramingLocalizationUtils.GetString(displayNameMlCode, displayNameDefault);
+            this.GroupBoxDisplayName = FramingLocalizationUtils.GetString(groupBoxNameMlCode, groupBoxNameDefault);
+            BaseImagePath = "pack://application:,,,/ElneBex.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\CNC\\";
+            BaseImageName = "CNC_Nailing_Tab1";
+            SetDefaultImages();
+        }
+        public void RefreshTabImages(AdvancedConfigVM settings)
+        {
+
+        }
+    }
+}

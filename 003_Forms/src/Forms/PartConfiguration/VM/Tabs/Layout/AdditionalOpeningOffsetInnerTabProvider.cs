@@ -1,0 +1,25 @@
+using ElneBex.Revit.FramingExtensions4D.Classes.Utils;
+using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
+using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
+using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SubVM;
+
+namespace ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+
+    public class AdditionalOpeningOffsetInnerTabProvider : MouseMoveChangeImageTabBase
+    {
+        public AdditionalOpeningOffsetInnerTabProvider()
+        {
+            this.TAG = "AdditionalOpeningOffsetTab";
+            this.DisplayName = FramingLocalizationUtils.GetString("globalCaptionInnerSheating", "");
+            BaseImagePath = "pack://application:,,,/ElneBex.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+            BaseImageName = "Sheathing_LayoutTree_Tab1";
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using Autodesk.Revit.DB;
+
+namespace ElneBex.Revit.Extentions.Calculate.Heating
+{
+	/// <summary>
+	/// 暖气片型号信息
+	/// </summary>
+	public class RadiatorSymbolInfo
+	{
+		public FamilySymbol symbol;
+		public double Power;
+		public double Length;
+
+		public RadiatorSymbolInfo(FamilySymbol symbol, double Power, double Length)
+		{
+			this.symbol = symbol;
+			this.Power = Power;
+			this.Length = Length;
+		}
+
+		public override string ToString()
+		{
+			return "symbolId=" + symbol.Id.ToString() + ";Power=" + Power.ToString() + ";Length=" + Length.ToString();
+		}
+	}
+}
