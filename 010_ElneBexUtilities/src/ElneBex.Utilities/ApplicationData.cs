@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
-using ElneBex.Utilities.PluginUtils;
-using ElneBex.Utilities.PluginUtils.Revit;
 using ElneBex.Utilities.SerializationUtils;
-using ElneBex.Utilities.ErrorManager;
 using ElneBex.Utilities.IO;
-using ElneBex.Utilities.ErrorManager.Exceptions;
 using ElneBex.Utilities.FileUtils;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.DB;

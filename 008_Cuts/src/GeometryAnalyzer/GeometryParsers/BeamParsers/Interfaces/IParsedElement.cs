@@ -1,0 +1,5 @@
+namespace ElneBex.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
+
+public interface IParsedElement
+{
+}

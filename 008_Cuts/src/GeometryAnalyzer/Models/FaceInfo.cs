@@ -1,0 +1,5 @@
+namespace ElneBex.GeometryAnalyzer.Models;
+
+public class FaceInfo
+{
+}

@@ -1,0 +1,21 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Program.Tests
+{
+    internal static class TestSetup
+    {
+        // The user's application-data folders point at a fresh temporary folder for the run.
+        [ModuleInitializer]
+        internal static void PointUserFoldersAtTemp()
+        {
+            var root = Path.Combine(Path.GetTempPath(), "program-tests-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(root, "roaming"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(root, "local"));
+        }
+    }
+}
