@@ -14,8 +14,8 @@ namespace Program.Tests
         internal static void PointUserFoldersAtTemp()
         {
             var root = Path.Combine(Path.GetTempPath(), "program-tests-" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(root, "roaming"));
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(root, "local"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Directory.CreateDirectory(Path.Combine(root, "roaming")).FullName);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateDirectory(Path.Combine(root, "local")).FullName);
         }
     }
 }

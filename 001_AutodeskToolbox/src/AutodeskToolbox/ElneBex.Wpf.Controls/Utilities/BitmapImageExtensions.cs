@@ -1,0 +1,28 @@
+using System.Drawing;
+using System.IO;
+using System.Windows.Media.Imaging;
+
+namespace ElneBex.Utilities
+{
+    public static class BitmapImageExtensions
+    {
+        /// <summary>
+        /// The image as a 16 px icon.
+        /// </summary>
+        public static Icon ToIcon16(this BitmapImage image)
+        {
+            using (var stream = new MemoryStream())
+            {
+                var encoder = new PngBitmapEncoder();
+                encoder.Frames.Add(BitmapFrame.Create(image));
+                encoder.Save(stream);
+
+                using (var source = new Bitmap(stream))
+                using (var bitmap = new Bitmap(source, new System.Drawing.Size(16, 16)))
+                {
+                    return (Icon)Icon.FromHandle(bitmap.GetHicon()).Clone();
+                }
+            }
+        }
+    }
+}

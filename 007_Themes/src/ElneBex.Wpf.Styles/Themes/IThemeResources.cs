@@ -1,0 +1,7 @@
+namespace ElneBex.Wpf.Styles;
+
+/// <summary>
+/// The resources of one theme.
+/// </summary>
+interface IThemeResources {
+}

@@ -1,0 +1,6 @@
+namespace ElneBex.Wpf.Styles;
+
+enum ThemeType {
+    Light,
+    Dark
+}
