@@ -1,13 +1,9 @@
 using ElneBex.CommonControls.UI.TreeConfiguration;
-using ElneBex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.FramingDimmensionConfigurationCommon;
-using ElneBex.Revit.FramingExtensions4D.Forms.ModalContent;
 using System;
 using System.Windows;
-using ElneBex.Common.Extensions;
 using ElneBex.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
-using ElneBex.Revit.FramingExtensions4D.Forms.SmartAssemblies;
-using static Tallenex.Mui.Localization;
+using static Ac.Mui.Localization;
 
 namespace ElneBex.Revit.FramingExtensions4D.Classes;
 

@@ -1,17 +1,11 @@
-using ElneBex.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.CutParser.Model;
-using ElneBex.Revit.UnitUtilities.Revit2021;
-using Tallenex.Mui;
+using Ac.Mui;
 using ElneBex.Revit.FramingExtensions4D.Annotations;
-using ElneBex.Revit.FramingExtensions4D.Classes.Export;
-using ElneBex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.DimensionDevelopmentSettingsWindow;
-using ElneBex.Revit.FramingExtensions4D.Models;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Controls;
 using System.Xml.Serialization;
-using ElneBex.Common.Model;
 using ElneBex.Revit.FramingDimensioning.Application.ApplicationLevel.Configuration;
-using static Tallenex.Mui.Localization;
+using static Ac.Mui.Localization;
 
 namespace ElneBex.Revit.FramingExtensions4D.Classes.CNC;
 

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using ElneBex.Revit.FramingExtensions4D.Annotations;
 using System.Xml.Serialization;
-using static Tallenex.Mui.Localization;
+using static Ac.Mui.Localization;
 
 namespace ElneBex.Revit.FramingExtensions4D.Classes.CNC;
 

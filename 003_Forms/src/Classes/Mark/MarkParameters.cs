@@ -1,9 +1,6 @@
 using Autodesk.Revit.DB;
 using ElneBex.Revit.FramingExtensions4D.Classes.Utils;
-using ElneBex.Revit.MenuBuilder.ApplicationLevel.References;
-using ElneBex.Revit.UnitUtilities.Revit2021;
 using System.Runtime.CompilerServices;
-using ElneBex.Common.Extensions;
 using EnumHellper = ElneBex.Revit.FramingExtensions4D.Classes.Utils.EnumHellper;
 
 namespace ElneBex.Revit.FramingExtensions4D.Classes.Mark;
@@ -18,5 +15,20 @@ public class MarkParametersWithFramingLayer : MarkParameters
         FramingParameterUtils.SetParameterValue(element, "Framing", Framing);
         FramingParameterUtils.SetParameterValue(element, "Framing Layer", FramingLayer);
         base.Apply(element, applyFmWoodGrade);
+    }
+}
+
+public class MarkParameters
+{
+    public string Mark { get; set; } = "";
+    public string FmWoodGrade { get; set; } = "";
+
+    public void Apply(Element element, bool applyFmWoodGrade = false)
+    {
+        FramingParameterUtils.SetParameterValue(element, "Mark", Mark);
+        if (applyFmWoodGrade)
+        {
+            FramingParameterUtils.SetParameterValue(element, "FM Wood Grade", FmWoodGrade);
+        }
     }
 }

@@ -4,17 +4,13 @@ using ElneBex.Revit.FramingExtensions4D.Classes.Utils;
 using Autodesk.Revit.DB.Structure;
 using System.Linq;
 using static ElneBex.Revit.FramingExtensions4D.GLOBAL_STATE;
-using ElneBex.Common;
 using System;
-using static ElneBex.GlobalConstants.ValueConstants;
 using ElneBex.Revit.FramingExtensions4D.Classes.Mark;
 using ElneBex.Revit.FramingExtensions4D.Forms.RP;
 using ElneBex.Wpf.Extensions.ObservableCollections;
 using ElneBex.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
 using ElneBex.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings;
 using ElneBex.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel;
-using ElneBex.Revit.FramingExtensions4D.Classes.DataClasses.DataBase;
-using ElneBex.Wpf.ExtendedControls.ExtendedTreeView;
 
 namespace ElneBex.Revit.FramingExtensions4D.Forms
 {

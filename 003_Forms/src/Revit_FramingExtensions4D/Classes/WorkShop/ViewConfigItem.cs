@@ -5,15 +5,12 @@ using System.Text;
 using Autodesk.Revit.DB;
 
 using ElneBex.ElementUtils;
-using ElneBex.WorkshopDrawings.Assembly.Drawing.TypesCollections;
 using ElneBex.Revit.FramingExtensions4D.Forms.AssemblyErrorReport;
 
-using ElneBex.Revit.FramingDimensioning.WorkShop;
 
 
 using ElneBex.WorkshopDrawings.Assembly.Log;
 using ElneBex.Revit.FramingExtensions4D.Resources.ML;
-using ElneBex.WorkshopDrawings.Assembly.Drawing.AssemblySection;
 
 using View = Autodesk.Revit.DB.View;
 

@@ -2,8 +2,7 @@ using ElneBex.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using ElneBex.Revit.FramingExtensions4D.Classes.Utils;
 using System.Xml.Serialization;
 using Autodesk.Revit.DB.Structure;
-using ElneBex.Common.Extensions;
-using static Tallenex.Mui.Localization;
+using static Ac.Mui.Localization;
 
 namespace Tallenex.Revit.Framing4D.UI.ViewModels;
 

@@ -1,7 +1,6 @@
 using ElneBex.CommonControls.UI.DisplayModel;
 using ElneBex.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using System.Windows;
-using ElneBex.Common.Model;
 
 namespace ElneBex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
 
@@ -34,11 +33,11 @@ public class PointBasedFaceOrHostedFilterComboboxVm : ComboBoxVm<PointFaceOrHost
     {
         AvailableItems = new()
         {
-            new(PointFaceOrHostBasedFilter.AllElements.ToString(), Tallenex.Mui.Localization.GetString("globalCaptionAll"),
+            new(PointFaceOrHostBasedFilter.AllElements.ToString(), Ac.Mui.Localization.GetString("globalCaptionAll"),
                 PointFaceOrHostBasedFilter.AllElements),
-            new(PointFaceOrHostBasedFilter.OnlyFaceBased.ToString(), Tallenex.Mui.Localization.GetString("globalCaptionOnlyFaceBased"),
+            new(PointFaceOrHostBasedFilter.OnlyFaceBased.ToString(), Ac.Mui.Localization.GetString("globalCaptionOnlyFaceBased"),
                 PointFaceOrHostBasedFilter.OnlyFaceBased),
-            new(PointFaceOrHostBasedFilter.OnlyHostBased.ToString(), Tallenex.Mui.Localization.GetString("globalCaptionOnlyHosted"),
+            new(PointFaceOrHostBasedFilter.OnlyHostBased.ToString(), Ac.Mui.Localization.GetString("globalCaptionOnlyHosted"),
                 PointFaceOrHostBasedFilter.OnlyHostBased)
         };
     }

@@ -1,5 +1,6 @@
 using Ac.Mui;
 using System.Runtime.CompilerServices;
+using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SubVM;
 
 namespace ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 {

@@ -29,6 +29,12 @@ namespace ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         {
         }
 
+        public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction,
+            WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab) :
+            base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+        {
+        }
+
         #endregion Constructors.
 
         public void SetDefaultImages()

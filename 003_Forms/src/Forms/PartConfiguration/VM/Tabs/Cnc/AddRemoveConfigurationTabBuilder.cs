@@ -1,6 +1,5 @@
 using ElneBex.CommonControls.UI.TreeConfiguration.Classes;
 using ElneBex.Wpf.Extensions.EventsHandlers.WeakAction;
-using ElneBex.Wpf.Extensions.FrameworkExtensions.Collections;
 using Ac.Mui;
 
 namespace ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc

@@ -1,11 +1,10 @@
 using System.Text;
 using ElneBex.Revit.FramingExtensions4D.Classes.Utils;
-using ElneBex.Revit.FramingExtensions4D.Classes.CNC.MarkingConfig;
 using ElneBex.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
-using ElneBex.Wpf.Extensions.FrameworkExtensions.Collections;
 using System.Runtime.CompilerServices;
+using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SubVM;
 
 namespace ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 {

@@ -1,10 +1,8 @@
 using ElneBex.Revit.FramingExtensions4D.Classes.Utils;
-using ElneBex.Revit.FramingExtensions4D.Classes.CNC.MarkingConfig;
 using ElneBex.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
 using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
-using ElneBex.Wpf.Extensions.FrameworkExtensions.Collections;
 
 namespace ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 {

@@ -1,5 +1,4 @@
 using ElneBex.Revit.FramingExtensions4D.Classes.Utils;
-using ElneBex.Revit.FramingExtensions4D.Classes.CNC.MarkingConfig;
 using ElneBex.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
 using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;

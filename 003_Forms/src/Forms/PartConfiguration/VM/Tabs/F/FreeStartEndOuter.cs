@@ -1,4 +1,5 @@
 using Ac.Mui;
+using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SubVM;
 
 namespace ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F
 {

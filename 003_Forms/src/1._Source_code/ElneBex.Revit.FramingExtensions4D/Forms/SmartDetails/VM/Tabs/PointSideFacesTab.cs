@@ -1,10 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
-using ElneBex.CommonControls.UI.TreeConfiguration.Controls.TabableTreeView.Items;
 using ElneBex.Wpf.Extensions.EventsHandlers.WeakAction;
-using ElneBex.Wpf.Extensions.Extensions;
 using ElneBex.Revit.FramingExtensions4D.Classes.Utils;
 using ElneBex.CommonControls.UI.TreeConfiguration.Classes;
+using ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 
 namespace ElneBex.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs;
 

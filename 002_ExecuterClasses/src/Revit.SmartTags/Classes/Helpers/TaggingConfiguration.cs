@@ -1,0 +1,9 @@
+namespace ElneBex.Revit.FramingExtensions4D.Classes.WorkShop.SmartTags
+{
+    /// <summary>
+    /// The settings by which elements are tagged.
+    /// </summary>
+    public class TaggingConfiguration
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace ElneBex.CommonControls.UI
+{
+    public enum UserProficiencyLevel
+    {
+        Manual,
+        Advanced
+    }
+}

@@ -1,0 +1,6 @@
+namespace ElneBex.ElementExtentions.StorageClasses
+{
+    public class KeyValue
+    {
+    }
+}

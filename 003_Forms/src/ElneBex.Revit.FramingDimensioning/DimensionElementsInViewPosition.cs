@@ -1,0 +1,9 @@
+namespace ElneBex.Revit.FramingDimensioning.Application.ApplicationLevel.Configuration
+{
+    public enum DimensionElementsInViewPosition
+    {
+        Front,
+        Back,
+        Side
+    }
+}

@@ -1,0 +1,6 @@
+namespace ElneBex.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
+{
+    public class AdvancedConfigVM
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ElneBex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SubVM
+{
+    public class SheathingConfigurationVM
+    {
+    }
+}
