@@ -7,7 +7,7 @@ using ElneBex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
 using ElneBex.Wpf.Preload;
 using ElneBex.Wpf.Styles;
 using ElneBex.Wpf.Styles.Controls;
-using Wpf.Extensions;
+using ElneBex.Wpf.Extensions;
 
 namespace ElneBex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views;
 
