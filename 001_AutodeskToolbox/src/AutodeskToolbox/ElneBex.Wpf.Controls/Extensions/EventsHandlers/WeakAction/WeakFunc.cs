@@ -1,39 +1,19 @@
 using System;
-using System.Reflection;
 
 namespace ElneBex.Wpf.Extensions.EventsHandlers.WeakAction
 {
     /// <summary>
-    /// A function that holds its target weakly: once the target is collected, Execute gives the default value.
+    /// Gives the default value once its target is collected.
     /// </summary>
-    public class WeakFunc<T>
+    public class WeakFunc<T> : WeakDelegate
     {
-        private readonly Func<T> _staticFunc;
-        private readonly WeakReference _target;
-        private readonly MethodInfo _method;
-
-        public WeakFunc(Func<T> func)
+        public WeakFunc(Func<T> func) : base(func)
         {
-            if (func.Target == null)
-            {
-                _staticFunc = func;
-            }
-            else
-            {
-                _target = new WeakReference(func.Target);
-                _method = func.Method;
-            }
         }
 
         public T Execute()
         {
-            if (_staticFunc != null)
-            {
-                return _staticFunc();
-            }
-
-            var target = _target.Target;
-            return target != null ? (T)_method.Invoke(target, null) : default;
+            return Invoke() is T result ? result : default;
         }
     }
 }
