@@ -48,8 +48,8 @@ namespace GongSolutions.Wpf.DragDrop
 
         private static void OnPreviewMouseMove(object sender, MouseEventArgs e)
         {
-            var item = ItemUnder(sender as ItemsControl, e.OriginalSource);
-            if (e.LeftButton == MouseButtonState.Pressed && item != null)
+            var item = e.LeftButton == MouseButtonState.Pressed ? ItemUnder(sender as ItemsControl, e.OriginalSource) : null;
+            if (item != null)
             {
                 System.Windows.DragDrop.DoDragDrop((DependencyObject)sender, new DataObject(typeof(DragDrop), item), DragDropEffects.Move);
             }

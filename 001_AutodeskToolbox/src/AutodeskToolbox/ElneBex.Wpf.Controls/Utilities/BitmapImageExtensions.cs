@@ -1,11 +1,16 @@
+using System;
 using System.Drawing;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Media.Imaging;
 
 namespace ElneBex.Utilities
 {
     public static class BitmapImageExtensions
     {
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr handle);
+
         /// <summary>
         /// The image as a 16 px icon.
         /// </summary>
@@ -20,7 +25,15 @@ namespace ElneBex.Utilities
                 using (var source = new Bitmap(stream))
                 using (var bitmap = new Bitmap(source, new System.Drawing.Size(16, 16)))
                 {
-                    return (Icon)Icon.FromHandle(bitmap.GetHicon()).Clone();
+                    IntPtr handle = bitmap.GetHicon();
+                    try
+                    {
+                        return (Icon)Icon.FromHandle(handle).Clone();
+                    }
+                    finally
+                    {
+                        DestroyIcon(handle);
+                    }
                 }
             }
         }
