@@ -37,13 +37,13 @@ namespace Autodesk.Revit.DB
 
     public class Element
     {
+        private readonly Dictionary<string, Parameter> _parameters = new Dictionary<string, Parameter>();
+
         public Element(Document document)
         {
             Document = document;
             Id = document.Add(this);
         }
-
-        private readonly Dictionary<string, Parameter> _parameters = new Dictionary<string, Parameter>();
 
         public ElementId Id { get; }
 
