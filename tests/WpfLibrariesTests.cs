@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using ElneBex.Wpf.Preload;
 using Xunit;
 
@@ -9,6 +11,10 @@ namespace Program.Tests
         public void Preloader_CreatesEachLibrarysPreloadObject()
         {
             Preloader.Load();
+
+            var loaded = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetName().Name).ToList();
+            Assert.Contains("ElneBex.Wpf.Styles", loaded);
+            Assert.Contains("ElneBex.Wpf.Controls", loaded);
         }
     }
 }
