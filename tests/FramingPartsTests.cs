@@ -228,6 +228,7 @@ namespace Program.Tests
             Assert.Equal((ReportItemType.Error, view), (logged.Type, logged.Element));
             Assert.Contains("A-Plan", logged.Message);
             Assert.True(item.SetViewName(null, "Plan"));
+            Assert.False(item.SetViewName(view, null, "A-", true));
         }
 
         [Fact]

@@ -26,6 +26,7 @@ public class VisibilityVM : INotifyPropertyChanged
         Back = from.Back;
         Front = from.Front;
         Side = from.Side;
+        IncludePrecastConcreateToConreate = from.IncludePrecastConcreateToConreate;
     }
 
     public bool Front
@@ -111,6 +112,8 @@ public class VisibilityVM : INotifyPropertyChanged
 
     public VisibilityVM GetCopy()
     {
-        return (VisibilityVM)this.MemberwiseClone();
+        var copy = (VisibilityVM)this.MemberwiseClone();
+        copy.PropertyChanged = null;
+        return copy;
     }
 }

@@ -27,7 +27,7 @@ namespace ElneBex.Revit.FramingExtensions4D.Forms
         private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"),
                                                                    "pack://application:,,,/ElneBex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png",
                                                                    "WindowFraming",
-                                                                   "pack://application:,,,/ElneBex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+                                                                   "OpeningFrame");
         private TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionDoorFraming"),
                                                                  "pack://application:,,,/ElneBex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Door_Framing.png",
                                                                  "DoorFraming",
@@ -151,8 +151,8 @@ namespace ElneBex.Revit.FramingExtensions4D.Forms
                 _nogging.PreviewResourceImage = "Bridging";
                 _nogging2.ResourceImage = "pack://application:,,,/ElneBex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
                 _nogging2.TAG = "Nogging";
+                _nogging2.PreviewResourceImage = "Bridging";
             }
-            _nogging2.PreviewResourceImage = "Bridging";
             if(ft != FrameHostType.WallFrame)
             {
                 var imageSuffix = ft.ToString();
@@ -662,7 +662,7 @@ namespace ElneBex.Revit.FramingExtensions4D.Forms
                 case Config.ConfigurationType.WoodLog:
                 case Config.ConfigurationType.Siding: imageSufix = "Log"; break;
                 case Config.ConfigurationType.Batting: imageSufix = "Batten"; break;
-                case Config.ConfigurationType.Wood: if (Ft != FrameHostType.WallFrame) imageSufix = "Floor"; break;
+                case Config.ConfigurationType.Wood: if (Ft != FrameHostType.WallFrame) imageSufix = Ft == FrameHostType.RoofFrame ? "Roof" : "Floor"; break;
             }
             try
             {

@@ -57,7 +57,7 @@ namespace ElneBex.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                 }
             }
-            catch { }
+            catch { return false; }
 
 
             return true;

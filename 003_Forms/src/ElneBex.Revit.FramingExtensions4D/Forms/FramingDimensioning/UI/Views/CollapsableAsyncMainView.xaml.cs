@@ -27,6 +27,7 @@ public partial class CollapsableAsyncMainView : Window
     Preloader.Load();
 
     InitializeComponent();
+    _title ??= Title;
 
     DataContext = viewModel;
     SizeChanged += OnWindowSizeChanged;
