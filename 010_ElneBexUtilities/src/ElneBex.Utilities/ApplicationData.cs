@@ -491,9 +491,7 @@ namespace ElneBex.Utilities.AppDomainUtils
         {
             string sUserPath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-            string folder = System.IO.Path.Combine(Properties.Resources.ApplicationData_ProductG50, Properties.Resources.ApplicationData_SubProductG50);
-
-            string folderPath = System.IO.Path.Combine(sUserPath, folder);
+            string folderPath = GetApplicationDataAndToolFolder();
             string tempFilePath = folderPath + @"\test_Permissions.txt";
 
             if (System.IO.Directory.Exists(folderPath))
@@ -593,7 +591,7 @@ namespace ElneBex.Utilities.AppDomainUtils
                     return null;
                 }
             }
-            catch (Exception ec)
+            catch (Exception ec) when (catchExceptions)
             {
                 return null;
             }
@@ -628,6 +626,7 @@ namespace ElneBex.Utilities.AppDomainUtils
             }
             catch (Exception ex)
             { 
+                throw;
             }
         }
 

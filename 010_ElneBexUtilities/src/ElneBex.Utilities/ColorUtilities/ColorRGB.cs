@@ -80,6 +80,7 @@ namespace ElneBex.Utilities.ColorUtilities
 
                 switch (sextant)
                 {
+                    case 6:
                     case 0:
                         r = v;
                         g = mid1;
