@@ -31,18 +31,18 @@ namespace Program.Tests
         public void CantReplaceWarningSwallower_RollsBackTypeFailuresAndRepeatedResolutions()
         {
             var swallower = new CantReplaceWarningSwallower();
-            var accessor = new FailuresAccessor("Change type");
+            var accessor = new FailuresAccessor();
             Assert.Equal(FailureProcessingResult.Continue, swallower.PreprocessFailures(accessor));
 
             accessor.PostFailure(new FailureMessageAccessor(new FailureDefinitionId(System.Guid.NewGuid())), FailureResolutionType.Default);
             Assert.Equal(FailureProcessingResult.Continue, swallower.PreprocessFailures(accessor));
 
-            var typeFailure = new FailuresAccessor("Change type");
+            var typeFailure = new FailuresAccessor();
             typeFailure.PostFailure(new FailureMessageAccessor(BuiltInFailures.FamilyFailures.CannotMakeTypeCB));
             Assert.Equal(FailureProcessingResult.ProceedWithRollBack, swallower.PreprocessFailures(typeFailure));
             Assert.Empty(TaskDialog.ShownTexts);
 
-            var repeated = new FailuresAccessor("Change type");
+            var repeated = new FailuresAccessor();
             repeated.PostFailure(new FailureMessageAccessor(new FailureDefinitionId(System.Guid.NewGuid())),
                 FailureResolutionType.Default, FailureResolutionType.DeleteElements, FailureResolutionType.SkipElements);
             Assert.Equal(FailureProcessingResult.ProceedWithRollBack, swallower.PreprocessFailures(repeated));

@@ -1,6 +1,5 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using System.Collections.Generic;
 
 namespace ElneBex.Revit.Extentions.Forms {
     /// <summary>
@@ -13,10 +12,7 @@ namespace ElneBex.Revit.Extentions.Forms {
         /// 执行提交前检查
         /// </summary>
         public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor) {
-            var mResolutionTypes = new List<FailureResolutionType>();
-            var mFailureDefinitionIdnew = new List<FailureMessageAccessor>();
             var mFailures = failuresAccessor.GetFailureMessages();
-            var mTransactionName = failuresAccessor.GetTransactionName();
             foreach(FailureMessageAccessor fma in mFailures) {
                 if(failuresAccessor.GetAttemptedResolutionTypes(fma).Count >= 3) {
                     TaskDialog.Show

@@ -90,13 +90,7 @@ namespace Autodesk.Revit.DB
 
     public class FailuresAccessor
     {
-        private readonly string _transactionName;
         private readonly Dictionary<FailureMessageAccessor, List<FailureResolutionType>> _failures = new Dictionary<FailureMessageAccessor, List<FailureResolutionType>>();
-
-        public FailuresAccessor(string transactionName)
-        {
-            _transactionName = transactionName;
-        }
 
         public void PostFailure(FailureMessageAccessor message, params FailureResolutionType[] attemptedResolutions)
         {
@@ -106,11 +100,6 @@ namespace Autodesk.Revit.DB
         public IList<FailureMessageAccessor> GetFailureMessages()
         {
             return new List<FailureMessageAccessor>(_failures.Keys);
-        }
-
-        public string GetTransactionName()
-        {
-            return _transactionName;
         }
 
         public IList<FailureResolutionType> GetAttemptedResolutionTypes(FailureMessageAccessor failure)
