@@ -165,7 +165,7 @@ namespace ElneBex.Utilities.AppDomainUtils
                             {
                                 System.IO.File.Delete(path1);
                             }
-                            catch (Exception E)
+                            catch (Exception)
                             {
                                 int i = 1;
                                 do {
@@ -254,7 +254,7 @@ namespace ElneBex.Utilities.AppDomainUtils
                             {
                                 System.IO.File.Delete(path1);
                             }
-                            catch (Exception E)
+                            catch (Exception)
                             {
                                 int i = 1;
                                 do {
@@ -344,7 +344,7 @@ namespace ElneBex.Utilities.AppDomainUtils
                             {
                                 System.IO.File.Delete(path1);
                             }
-                            catch (Exception E)
+                            catch (Exception)
                             {
                                 int i = 1;
                                 do {
@@ -461,7 +461,7 @@ namespace ElneBex.Utilities.AppDomainUtils
                             {
                                 System.IO.File.Delete(path1);
                             }
-                            catch (Exception E)
+                            catch (Exception)
                             {
                                 int i = 1;
                                 do {
@@ -591,7 +591,7 @@ namespace ElneBex.Utilities.AppDomainUtils
                     return null;
                 }
             }
-            catch (Exception ec) when (catchExceptions)
+            catch (Exception) when (catchExceptions)
             {
                 return null;
             }
@@ -624,7 +624,7 @@ namespace ElneBex.Utilities.AppDomainUtils
                 System.IO.File.Copy(fullFileNameOld, fullFileNameNew);
                 System.IO.File.Delete(fullFileNameOld);
             }
-            catch (Exception ex)
+            catch (Exception)
             { 
                 throw;
             }
@@ -687,7 +687,7 @@ namespace ElneBex.Utilities.AppDomainUtils
             {
                 System.IO.File.Delete(fullPath);
             }
-            catch (Exception ex)
+            catch (Exception)
             { 
             }
         }
@@ -923,7 +923,7 @@ namespace ElneBex.Utilities.AppDomainUtils
                 ElneBex.ProgressBar.Progress.HideCancelButton();
                 SetValue("PelreLiaRevitBidExtentionsG50.ActiveFunction", "");
             }
-            catch (Exception x)
+            catch (Exception)
             { }
         }
 

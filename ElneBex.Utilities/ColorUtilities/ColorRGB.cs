@@ -28,9 +28,7 @@ namespace ElneBex.Utilities.ColorUtilities
 
         public static implicit operator Color(ColorRGB rgb)
         {
-            Color c = Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
-
-            return c;
+            return Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
         }
 
         public static explicit operator ColorRGB(Color c)
