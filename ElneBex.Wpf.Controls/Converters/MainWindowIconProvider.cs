@@ -53,8 +53,6 @@ namespace ElneBex.Wpf.Controls.Converters
             {
                 var icon = _default;
 
-                icon = _default;
-
                 if (value is System.Windows.Window window)
                 {
                     window.Icon = icon;
