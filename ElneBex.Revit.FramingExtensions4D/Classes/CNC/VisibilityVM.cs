@@ -14,7 +14,7 @@ public class VisibilityVM : INotifyPropertyChanged
     private bool _back;
     private bool _front = true;
     private bool _side = true;
-    private bool _isMainGeomentryFrontEnabled = true;
+    private bool _isMainGeomentryFrontReadOnly = true;
 
     public VisibilityVM()
     {
@@ -71,11 +71,11 @@ public class VisibilityVM : INotifyPropertyChanged
     {
         get
         {
-            return _isMainGeomentryFrontEnabled;
+            return _isMainGeomentryFrontReadOnly;
         }
         set
         {
-            _isMainGeomentryFrontEnabled = value;
+            _isMainGeomentryFrontReadOnly = value;
             OnPropertyChanged("IsMainGeomentryFrontReadOnly");
         }
     }

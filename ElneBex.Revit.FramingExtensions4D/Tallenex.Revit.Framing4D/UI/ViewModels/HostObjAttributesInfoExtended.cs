@@ -18,7 +18,7 @@ public class HostObjAttributesInfoExtended : HostObjAttributesInfoBase
             get
             {
                 if (_previewImage == null && FrameHostType != null)
-                     _previewImage = FrameHostType.GetPreviewImage(new System.Drawing.Size(256, 256), new System.Drawing.Size(32, 32)) as BitmapSource;
+                     _previewImage = FrameHostType.GetPreviewImage(new System.Drawing.Size(256, 256), new System.Drawing.Size(32, 32));
                  return _previewImage;
             }
             set
