@@ -46,7 +46,7 @@ public partial class CollapsableAsyncMainView : Window
   private void SetWindowSharpCorners(IntPtr hwnd)
   {
     var cornerSetting = DwmWindowCornerPreference.DWMWCP_DONOTROUND;
-    var result = DwmSetWindowAttribute(hwnd, 33, ref cornerSetting, 4);
+    DwmSetWindowAttribute(hwnd, 33, ref cornerSetting, 4);
   }
 
   enum DwmWindowCornerPreference
