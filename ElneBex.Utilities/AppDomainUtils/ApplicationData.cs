@@ -617,17 +617,10 @@ namespace ElneBex.Utilities.AppDomainUtils
 
         public static void RenameFile(string pathOld, string pathNew)
         {
-            try
-            {
-                string fullFileNameOld = GetFileName(pathOld, false);
-                string fullFileNameNew = GetFileName(pathNew, true);
-                System.IO.File.Copy(fullFileNameOld, fullFileNameNew);
-                System.IO.File.Delete(fullFileNameOld);
-            }
-            catch (Exception)
-            { 
-                throw;
-            }
+            string fullFileNameOld = GetFileName(pathOld, false);
+            string fullFileNameNew = GetFileName(pathNew, true);
+            System.IO.File.Copy(fullFileNameOld, fullFileNameNew);
+            System.IO.File.Delete(fullFileNameOld);
         }
 
         public static void SerializeXmlWithPath(object oSerializationObject, string fullPath)
